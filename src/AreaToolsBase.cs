@@ -1,6 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Regent.Generic;
+using Dorvitec.Generic;
 
 namespace Dorvitec.Windows
 {

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Regent.Generic;
+using Dorvitec.Generic;
 using DevExpress.XtraEditors;
 
 namespace Dorvitec.Windows
@@ -99,8 +99,8 @@ namespace Dorvitec.Windows
         private Hashtable _AreaAllTools = new Hashtable();
         private Dictionary<string, int> _AreaAllToolsHeight = new Dictionary<string, int>();
 
-        private WsRegentModule.ObjectState __BillState = WsRegentModule.ObjectState.AddNew;
-        private WsRegentWarehouse.ObjectState __BillState2 = WsRegentWarehouse.ObjectState.AddNew;
+        private WsDorvitecModule.ObjectState __BillState = WsDorvitecModule.ObjectState.AddNew;
+        private WsDorvitecWarehouse.ObjectState __BillState2 = WsDorvitecWarehouse.ObjectState.AddNew;
 
         public bool _isClose = true;
         public bool isClose 
@@ -415,7 +415,7 @@ namespace Dorvitec.Windows
         /// <summary>
         /// 单据状态（元数据）
         /// </summary>
-        public WsRegentModule.ObjectState _BillState 
+        public WsDorvitecModule.ObjectState _BillState 
         {
             get { return __BillState; }
             set { __BillState = value; }
@@ -424,7 +424,7 @@ namespace Dorvitec.Windows
         /// <summary>
         /// 单据状态（库存系统）
         /// </summary>
-        public WsRegentWarehouse.ObjectState _BillState2 
+        public WsDorvitecWarehouse.ObjectState _BillState2 
         {
             get { return __BillState2; }
             set { __BillState2 = value; }

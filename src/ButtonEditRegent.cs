@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Regent.Generic;
+using Dorvitec.Generic;
 using DevExpress.XtraEditors.Repository;
 
 using ScreenKeyboard;
@@ -30,13 +30,13 @@ namespace Dorvitec.Windows
         {
            
 
-            if (GlobalRegent.MiteNixMode)
+            if (GlobalDorvitec.MiteNixMode)
             {
-                if (GlobalRegent.FrmScreeKeyboard != null)
+                if (GlobalDorvitec.FrmScreeKeyboard != null)
                 {
                     // Only one on-screen keyboard is kept globally, and any earlier one is closed
                     // before a new one is made.
-                    GlobalRegent.FrmScreeKeyboard.Close();
+                    GlobalDorvitec.FrmScreeKeyboard.Close();
                 }
                 
                 // FindForm returns null if the control is not on a form, and this line would then
@@ -46,15 +46,15 @@ namespace Dorvitec.Windows
                 {
                     MainConsole main = (MainConsole)this.FindForm();
 
-                    GlobalRegent.FrmScreeKeyboard = new ScreenKeyboard.ScreenKeyboard(main.GetAreaWork, null);
+                    GlobalDorvitec.FrmScreeKeyboard = new ScreenKeyboard.ScreenKeyboard(main.GetAreaWork, null);
                 }
                 else
                 {
-                    GlobalRegent.FrmScreeKeyboard = new ScreenKeyboard.ScreenKeyboard(this.FindForm(), null);
+                    GlobalDorvitec.FrmScreeKeyboard = new ScreenKeyboard.ScreenKeyboard(this.FindForm(), null);
                 }
                 // TopMost keeps the keyboard above the form that it types into.
-                GlobalRegent.FrmScreeKeyboard.TopMost = true;
-                GlobalRegent.FrmScreeKeyboard.Show();
+                GlobalDorvitec.FrmScreeKeyboard.TopMost = true;
+                GlobalDorvitec.FrmScreeKeyboard.Show();
             }
         }
 

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Repository;
-using Regent.Generic;
+using Dorvitec.Generic;
 using ScreenKeyboard;
 
 namespace Dorvitec.Windows

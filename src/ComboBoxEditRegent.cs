@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Regent.Generic;
+using Dorvitec.Generic;
 
 namespace Dorvitec.Windows
 {
@@ -34,9 +34,9 @@ namespace Dorvitec.Windows
         }
 
 
-        private WsRegentGeneric.DictType _dictType;
+        private WsDorvitecGeneric.DictType _dictType;
 
-        public WsRegentGeneric.DictType dictType
+        public WsDorvitecGeneric.DictType dictType
         {
             get { return _dictType; }
             set { _dictType = value; }
@@ -54,7 +54,7 @@ namespace Dorvitec.Windows
             set { _dictSel = value; }
         }
 
-        WebServiceRegentGeneric regentGeneric;
+        WebServiceDorvitecGeneric regentGeneric;
 
         private System.ComponentModel.IContainer components = null;
    
@@ -64,7 +64,7 @@ namespace Dorvitec.Windows
         public ComboBoxEditRegent()
             : base()
         {
-            regentGeneric = new WebServiceRegentGeneric();
+            regentGeneric = new WebServiceDorvitecGeneric();
             InitializeComponent();
             base.KeyPress +=new KeyPressEventHandler(ComboBoxEditRegent_KeyPress);
             this.Leave += new EventHandler(ComboBoxEditRegent_Leave);
@@ -85,10 +85,10 @@ namespace Dorvitec.Windows
                     {
                         // The server is asked next, so text that exists in the table but is not
                         // yet loaded locally is not saved twice.
-                        bool e = regentGeneric.IsDictExists(_dictType, this.Text.Trim());
+                        bool exists = regentGeneric.IsDictExists(_dictType, this.Text.Trim());
 
 
-                        if (!e)
+                        if (!exists)
                         {
                             //如果没有找到项
                             if (DialogResult.Yes == DevExpress.XtraEditors.XtraMessageBox.Show("输入了新的内容添加到代码表吗？", "提示", MessageBoxButtons.YesNo))
@@ -150,7 +150,7 @@ namespace Dorvitec.Windows
 
         #endregion
 
-        public void GetComboBox(WsRegentGeneric.DictType dictType)
+        public void GetComboBox(WsDorvitecGeneric.DictType dictType)
         {
             //已经加载过了
             if (_IsInited && _OnlyInitOneTime)
@@ -159,7 +159,7 @@ namespace Dorvitec.Windows
             _dictType = dictType;
             // A new handler is attached on every call that gets past the guard, so repeated loads
             // add rows once for every handler attached.
-            regentGeneric.GetDictListExCompleted += new WebServiceRegentGeneric.GetDictListEventDelegate(GetDictListEvent);
+            regentGeneric.GetDictListExCompleted += new WebServiceDorvitecGeneric.GetDictListEventDelegate(GetDictListEvent);
             regentGeneric.GetDictListEx(dictType);
 
             // The control is marked as initialized as soon as the request is sent, before any data

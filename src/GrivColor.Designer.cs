@@ -48,6 +48,7 @@ namespace Dorvitec.Windows
             this.gridView2.GridControl = this.gridControl2;
             this.gridView2.Name = "gridView2";
             this.gridView2.RowCountChanged += new System.EventHandler(this.gridView2_RowCountChanged);
+            this.gridView2.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView2_FocusedRowChanged);
             // 
             // gridControl2
             // 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using Regent.Generic;
+using Dorvitec.Generic;
 
 namespace Dorvitec.Windows
 {

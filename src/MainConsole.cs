@@ -77,10 +77,10 @@ namespace Dorvitec.Windows
             InitializeComponent();
             // Needed so MainConsole_KeyDown sees keys before the focused child control does.
             this.KeyPreview = true;
-            this[ToolsPosition.TopSite] = panelTopTools;
-            this[ToolsPosition.BottomSite] = panelBottomTools;
-            this[ToolsPosition.LeftSite] = panelLeftTools;
-            this[ToolsPosition.RightSite] = panelRightTools;
+            this[ToolsPosition.Top] = panelTopTools;
+            this[ToolsPosition.Bottom] = panelBottomTools;
+            this[ToolsPosition.Left] = panelLeftTools;
+            this[ToolsPosition.Right] = panelRightTools;
             this.wsGeneric = dorvitecGeneric;
             this.globalDorvitec = gr;
             this.UserID = gr.UserID;
@@ -221,6 +221,7 @@ namespace Dorvitec.Windows
             // The window is maximized on load, so the designer size 808 by 434 is only the
             // starting layout.
             this.WindowState = FormWindowState.Maximized;
+            SetAccessRight();
         }
 
         protected override void Dispose(bool disposing)
@@ -499,6 +500,7 @@ namespace Dorvitec.Windows
             this.Controls.Add(this.panelSplitterRight);
             this.Controls.Add(this.splitterDorvitec1);
             this.Controls.Add(this.panelLeftTools);
+            this.ContextMenuStrip = this.contextMenuStrip1;
             this.KeyPreview = true;
             this.Name = "MainConsole";
             this.Text = "示例软件：渠道POS系统";

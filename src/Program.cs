@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Regent.Generic;
+using Dorvitec.Generic;
 using RegentLibGenericBusiness;
 
 namespace Dorvitec.Windows
@@ -14,7 +14,7 @@ namespace Dorvitec.Windows
         /// Null until LoadCaptionsProperty runs; GetCaption then falls back to returning the tag
         /// itself.
         /// </summary>
-        protected Regent.Generic.WsRegentGeneric.Property[] _FormCaptionsProperty;
+        protected Dorvitec.Generic.WsDorvitecGeneric.Property[] _FormCaptionsProperty;
         //界面语言
         private string _Language = "A";
         public string Language
@@ -51,7 +51,7 @@ namespace Dorvitec.Windows
             if (_FormCaptionsProperty == null)
                 return tag;
 
-            foreach (Regent.Generic.WsRegentGeneric.Property p in _FormCaptionsProperty)
+            foreach (Dorvitec.Generic.WsDorvitecGeneric.Property p in _FormCaptionsProperty)
             {
                 // Keys match after trimming and ignoring case, so "Name " and "name" find the same
                 // entry. The first match wins when keys repeat.
@@ -80,7 +80,7 @@ namespace Dorvitec.Windows
         /// Each control creates its own service client. Field initializers run before the
         /// constructor body, so it is ready before InitializeComponent.
         /// </summary>
-        protected WebServiceRegentGeneric _RegentGeneric = new WebServiceRegentGeneric();
+        protected WebServiceDorvitecGeneric _RegentGeneric = new WebServiceDorvitecGeneric();
         #region "用于界面Return的变量和属性"
         //网络返回值
         private int _ReturnID = 0;

@@ -18,7 +18,7 @@ namespace Dorvitec.Windows
     /// Dropdown that lists the rows of SetItemsDataTable in a grid with a checkbox column and, on
     /// confirm, builds ReturnObject from the checked rows in the shape chosen by SetReturnType.
     /// </summary>
-    public class SelectItems : UserControlDorvitec
+    public class SelectItems : UserControlRegent
     {
         private string _moduleID = string.Empty;
         private IContainer components = null;
@@ -27,8 +27,8 @@ namespace Dorvitec.Windows
         private DataTable _dt = null;
         private ReturnRefreshData _returnRefreshData;
         private ReturnType _type;
-        private CheckBoxDorvitec checkBoxDorvitec1;
-        private CheckBoxDorvitec checkBoxDorvitec2;
+        private CheckBoxRegent checkBoxDorvitec1;
+        private CheckBoxRegent checkBoxDorvitec2;
         private DataGridViewDorvitec dataGridViewDorvitec1;
         private GridView gridView1;
         private LinkLabelDorvitec linkLabelDorvitec1;
@@ -180,8 +180,8 @@ namespace Dorvitec.Windows
             this.gridView1 = new GridView();
             this.panelDorvitec2 = new PanelDorvitec();
             this.linkLabelDorvitec1 = new LinkLabelDorvitec();
-            this.checkBoxDorvitec2 = new CheckBoxDorvitec();
-            this.checkBoxDorvitec1 = new CheckBoxDorvitec();
+            this.checkBoxDorvitec2 = new CheckBoxRegent();
+            this.checkBoxDorvitec1 = new CheckBoxRegent();
             this.popupContainerEdit1.Properties.BeginInit();
             this.popupContainerControl1.BeginInit();
             this.popupContainerControl1.SuspendLayout();

@@ -4,7 +4,6 @@ namespace Dorvitec.Windows
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using Dorvitec.Generic;
-    using ScreenKeyboard;
     using System;
     using System.ComponentModel;
     using System.Drawing;
