@@ -21,7 +21,7 @@ namespace ScreenKeyboard
             this.Text = "软键盘";
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.ShowInTaskbar = false;
-            this.ClientSize = new Size(404, 166);
+            this.ClientSize = new Size(410, 200);
             FlowLayoutPanel keys = new FlowLayoutPanel();
             keys.Dock = DockStyle.Fill;
             foreach (string key in new string[] { "1234567890", "QWERTYUIOP", "ASDFGHJKL", "ZXCVBNM" })

@@ -103,6 +103,8 @@ namespace DevExpress.XtraEditors
         public PopupContainerEdit() : base(new RepositoryItemPopupContainerEdit())
         {
             dropDownButton.Text = "▼";
+            dropDownButton.FlatStyle = FlatStyle.Flat;
+            dropDownButton.Font = new System.Drawing.Font(System.Drawing.FontFamily.GenericSansSerif, 6);
             dropDownButton.Width = 18;
             dropDownButton.Dock = DockStyle.Right;
             dropDownButton.Cursor = Cursors.Default;

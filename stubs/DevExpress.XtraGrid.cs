@@ -25,9 +25,9 @@ namespace DevExpress.XtraGrid
             RowHeadersVisible = false;
             SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             // A ticked check box reaches the bound row at once, not only when the cell is left.
-            CurrentCellDirtyStateChanged += delegate
+            CellContentClick += delegate
             {
-                if (IsCurrentCellDirty) CommitEdit(DataGridViewDataErrorContexts.Commit);
+                if (CurrentCell is DataGridViewCheckBoxCell) EndEdit();
             };
         }
 
