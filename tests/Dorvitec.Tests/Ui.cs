@@ -29,7 +29,7 @@ namespace Dorvitec.Tests
                     foreach (Control control in form.Controls)
                     {
                         Button button = control as Button;
-                        if (button == null || button.DialogResult != answer) continue;
+                        if (button == null || (button.DialogResult != answer && button.Text != answer.ToString())) continue;
                         Texts.Add(form.Text);
                         foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public))
                             if (field.FieldType == typeof(string)) Texts.Add((string)field.GetValue(form));
