@@ -69,6 +69,13 @@ namespace Dorvitec.Tests
             }
         }
 
+        /// <summary>Raises the control's DoubleClick as a double-click of the mouse does.</summary>
+        public static void DoubleClick(Control control)
+        {
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
+            Pump();
+        }
+
         public static Form Show(params Control[] controls)
         {
             Form form = new Form();
