@@ -10,14 +10,12 @@ namespace ScreenKeyboard
     public class ScreenKeyboard : Form
     {
         private Control _Target;
-        private Control _Editor;
 
         /// <param name="target">工作区或窗口</param>
-        /// <param name="editor">the editor to type into; null types into the target's focused editor</param>
-        public ScreenKeyboard(Control target, Control editor)
+        /// <param name="owner">every caller passes null; the keyboard does not use it</param>
+        public ScreenKeyboard(Control target, Control owner)
         {
             _Target = target;
-            _Editor = editor;
             this.Text = "软键盘";
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.ShowInTaskbar = false;
@@ -74,8 +72,6 @@ namespace ScreenKeyboard
 
         private Control FocusedEditor()
         {
-            if (_Editor != null)
-                return _Editor;
             Control control = _Target;
             while (control is ContainerControl && ((ContainerControl)control).ActiveControl != null)
                 control = ((ContainerControl)control).ActiveControl;

@@ -21,7 +21,7 @@ namespace DevExpress.Utils
         public bool UseBackColor { get; set; }
     }
 
-    public enum ToolTipIconType { None, Information }
+    public enum ToolTipIconType { None }
 }
 
 // Namespaces that the files name only in using lines.

@@ -191,7 +191,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
-    public enum ButtonPredefines { Ellipsis, Combo }
+    public enum ButtonPredefines { Combo }
 
     public class EditorButton
     {
