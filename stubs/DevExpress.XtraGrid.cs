@@ -238,8 +238,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         private void BoundListChanged(object sender, ListChangedEventArgs e)
         {
-            if (DataRowCount == rowCount) return;
-            rowCount = DataRowCount;
+            int count = DataRowCount;
+            if (count == rowCount) return;
+            rowCount = count;
             if (RowCountChanged != null) RowCountChanged(this, EventArgs.Empty);
         }
 
