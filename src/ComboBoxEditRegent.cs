@@ -157,8 +157,8 @@ namespace Dorvitec.Windows
                 return;
 
             _dictType = dictType;
-            // A new handler is attached on every call that gets past the guard, so repeated loads
-            // add rows once for every handler attached.
+            // The handler is detached before it is attached, so repeated loads keep only one.
+            regentGeneric.GetDictListExCompleted -= new WebServiceDorvitecGeneric.GetDictListEventDelegate(GetDictListEvent);
             regentGeneric.GetDictListExCompleted += new WebServiceDorvitecGeneric.GetDictListEventDelegate(GetDictListEvent);
             regentGeneric.GetDictListEx(dictType);
 

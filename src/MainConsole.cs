@@ -120,8 +120,8 @@ namespace Dorvitec.Windows
         /// <param name="awb"></param>
         public void OpenWork(AreaWorkBase awb)
         {
-            // Set before the duplicate check, so a second instance of an already hosted type
-            // becomes the current work area even though it is never added to panelMain.
+            // Set before the duplicate check; for a type already hosted, the hosted instance
+            // takes its place below, so the current work area is always the one shown.
             _AreaWork = awb;
             this.SuspendLayout();
             awb.Dock = DockStyle.Fill;
@@ -134,9 +134,10 @@ namespace Dorvitec.Windows
                 _AllAreaWorkBase.Add(name, awb);                
                 this.panelMain.Controls.Add(awb);
             }
+            else
+                _AreaWork = awb = (AreaWorkBase)_AllAreaWorkBase[name];
             this.ResumeLayout();
-            // Brings the given instance to the top of panelMain; for a type already hosted, only
-            // its first instance is a child of panelMain.
+            // Brings the hosted instance of this type to the top of panelMain.
             awb.BringToFront();
             // Subscribers are notified after the work area is shown, so they can read GetAreaWork.
             if (OnOpenWork != null) OnOpenWork();
@@ -169,10 +170,10 @@ namespace Dorvitec.Windows
         {
             if (_AreaWork != null)
             {
-                // Confirmation is asked when either state is Original or Save; closing goes ahead
-                // without a prompt only when neither state is Original or Save.
-                if (!(_AreaWork._BillState != WsDorvitecModule.ObjectState.Original && _AreaWork._BillState != WsDorvitecModule.ObjectState.Save
-                   && _AreaWork._BillState2 != WsDorvitecWarehouse.ObjectState.Original && _AreaWork._BillState2 != WsDorvitecWarehouse.ObjectState.Save))
+                // Confirmation is asked only when neither state is Original or Save; closing goes
+                // ahead without a prompt when either state is Original or Save.
+                if (_AreaWork._BillState != WsDorvitecModule.ObjectState.Original && _AreaWork._BillState != WsDorvitecModule.ObjectState.Save
+                   && _AreaWork._BillState2 != WsDorvitecWarehouse.ObjectState.Original && _AreaWork._BillState2 != WsDorvitecWarehouse.ObjectState.Save)
                 {
                     string tip1 = "当前记录未保存，请确认是否退出？";
                     string tip2 = "询问";

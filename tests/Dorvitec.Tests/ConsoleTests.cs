@@ -91,7 +91,7 @@ namespace Dorvitec.Tests
         }
 
         [Fact]
-        public void OpenWorkDocksOneAreaPerTypeAndMakesTheLastOneCurrent()
+        public void OpenWorkDocksOneAreaPerTypeAndReopeningATypeShowsTheHostedOne()
         {
             using (MainConsole console = NewConsole())
             {
@@ -109,7 +109,8 @@ namespace Dorvitec.Tests
                 Assert.Same(stock, panelMain.Controls[0]);
 
                 console.OpenWork(secondSale);
-                Assert.Same(secondSale, console.GetAreaWork);
+                Assert.Same(sale, console.GetAreaWork);
+                Assert.Same(sale, panelMain.Controls[0]);
                 Assert.Null(secondSale.Parent);
                 Assert.Equal(2, panelMain.Controls.Count);
                 Assert.Equal(3, opened);
@@ -136,10 +137,10 @@ namespace Dorvitec.Tests
         }
 
         [Theory]
-        [InlineData(WsDorvitecModule.ObjectState.AddNew, WsDorvitecWarehouse.ObjectState.AddNew, DialogResult.No, false)]
-        [InlineData(WsDorvitecModule.ObjectState.Save, WsDorvitecWarehouse.ObjectState.AddNew, DialogResult.No, true)]
-        [InlineData(WsDorvitecModule.ObjectState.AddNew, WsDorvitecWarehouse.ObjectState.Original, DialogResult.No, true)]
-        [InlineData(WsDorvitecModule.ObjectState.Original, WsDorvitecWarehouse.ObjectState.AddNew, DialogResult.Yes, true)]
+        [InlineData(WsDorvitecModule.ObjectState.AddNew, WsDorvitecWarehouse.ObjectState.AddNew, DialogResult.No, true)]
+        [InlineData(WsDorvitecModule.ObjectState.AddNew, WsDorvitecWarehouse.ObjectState.AddNew, DialogResult.Yes, true)]
+        [InlineData(WsDorvitecModule.ObjectState.Save, WsDorvitecWarehouse.ObjectState.AddNew, DialogResult.No, false)]
+        [InlineData(WsDorvitecModule.ObjectState.AddNew, WsDorvitecWarehouse.ObjectState.Original, DialogResult.No, false)]
         public void ClosingWithAnUnsavedRecordAsksAndNoKeepsTheWindow(WsDorvitecModule.ObjectState state, WsDorvitecWarehouse.ObjectState state2, DialogResult answer, bool asks)
         {
             MainConsole console = NewConsole();
