@@ -36,10 +36,10 @@ namespace Dorvitec.Windows
             this.fProperties = new RepositoryItemTextEdit();
             this.fProperties.BeginInit();
             base.SuspendLayout();
-            this.fProperties.Appearance.ForeColor = Color.FromArgb(0, 0, 0x40);
+            this.fProperties.Appearance.ForeColor = Color.FromArgb(0, 0, 64);
             this.fProperties.Appearance.Options.UseForeColor = true;
             this.fProperties.Name = "fProperties";
-            base.Size = new Size(100, 0x15);
+            base.Size = new Size(100, 21);
             this.fProperties.EndInit();
             base.ResumeLayout(false);
         }
