@@ -22,11 +22,11 @@ namespace Dorvitec.Windows
         {
             InitializeComponent();
             // A double-click opens the on-screen keyboard, but only in MiteNixMode.
-            this.DoubleClick += new EventHandler(TextBoxRegent_DoubleClick);
+            this.DoubleClick += new EventHandler(ButtonEditRegent_DoubleClick);
 
         }
 
-        private void TextBoxRegent_DoubleClick(object sender, EventArgs e)
+        private void ButtonEditRegent_DoubleClick(object sender, EventArgs e)
         {
            
 

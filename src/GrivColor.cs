@@ -405,7 +405,7 @@ namespace Dorvitec.Windows
                     {
                         continue;
                     }
-                    if (DataRowRquals(drCurrent, drExtends))
+                    if (DataRowEquals(drCurrent, drExtends))
                     {
                         _List1Table.Rows.Remove(drCurrent);
                         break;
@@ -417,7 +417,7 @@ namespace Dorvitec.Windows
         /// Rows count as equal when their first column, converted to a string and trimmed, matches;
         /// other columns are ignored. A table with no columns makes every pair equal.
         /// </summary>
-        private bool DataRowRquals(DataRow row1,DataRow row2)
+        private bool DataRowEquals(DataRow row1,DataRow row2)
         {
             if (row1.Table.Columns.Count > 0)
             {
