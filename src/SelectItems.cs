@@ -286,7 +286,7 @@ namespace Dorvitec.Windows
         /// </summary>
         private void linkLabelDorvitec1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            bool flag = true;
+            bool noneChecked = true;
             this.popupContainerEdit1.Text = "";
             string str = string.Empty;
             if (this.SetReturnType == ReturnType.WeaveString)
@@ -298,17 +298,17 @@ namespace Dorvitec.Windows
                 {
                     if (Convert.ToBoolean(this._dt.Rows[i][0]))
                     {
-                        flag = false;
+                        noneChecked = false;
                         this.popupContainerEdit1.Text = this.popupContainerEdit1.Text + this._dt.Rows[i][this.Code].ToString() + ",";
                         str = str + "'" + this._dt.Rows[i][this.Code].ToString().Replace("'", "''") + "',";
                     }
                 }
-                // Drops the last comma. With nothing checked it drops the "(", and the flag below
+                // Drops the last comma. With nothing checked it drops the "(", and noneChecked below
                 // then discards the whole clause.
                 str = str.Remove(str.Length - 1, 1) + ") ";
                 // An empty selection returns "" rather than an empty in() list, so the host can
                 // append the result to a filter as it is.
-                if (flag)
+                if (noneChecked)
                 {
                     str = "";
                 }
