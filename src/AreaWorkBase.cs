@@ -368,8 +368,7 @@ namespace Dorvitec.Windows
         {
             // The base class reports success for every button. Subclasses override this to act on
             // the button.
-            bool _success = true;
-            return _success;
+            return true;
         }
 
         /// <summary>

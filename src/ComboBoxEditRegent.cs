@@ -112,7 +112,7 @@ namespace Dorvitec.Windows
         private void ComboBoxEditRegent_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
 
-            if (e.KeyChar==(char)13)
+            if (e.KeyChar==(char)Keys.Enter)
             {
  
             }
