@@ -11,7 +11,7 @@ using Xunit;
 namespace Dorvitec.Tests
 {
     /// <summary>
-    /// Answers the modal message boxes that a job shows, as a user would, and keeps their texts.
+    /// Answers the modal message boxes that the code under test shows, as a user would, and keeps their texts.
     /// </summary>
     sealed class Answerer : IDisposable
     {
